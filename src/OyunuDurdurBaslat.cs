@@ -1,0 +1,52 @@
+using UnityEngine;
+
+public class OyunuDurdurBaslat : MonoBehaviour
+{
+    public static OyunuDurdurBaslat Instance { get; private set; }
+
+    public void Awake()
+    {
+        Instance = this;
+    }
+
+    public void OyunuDurdur()
+    {
+        if (OyunYonetimi.Ornek.pause == false)
+        {
+            BolumYonetimi.Ornek.Durdur();
+        }
+        else
+        {
+            BolumYonetimi.Ornek.Baslat();
+        }
+    }
+
+    public void Ayarlar()
+    {
+        if (OyunYonetimi.Ornek.ayarlar == false)
+        {
+            BolumYonetimi.Ornek.AyarlarAc();
+        }
+        else
+        {
+            BolumYonetimi.Ornek.AyarlarKapat();
+        }
+        
+    }
+
+    /// <summary>
+    /// On the last level (index 49 of 50) nothing happens; otherwise the next index is stored and
+    /// the "Bolum" scene is reloaded.
+    /// </summary>
+    public void SonrakiBolumeGit()
+    {
+        int index = OyunYonetimi.Ornek.aktifbolum;
+        index++;
+
+        if (index < OyunYonetimi.Ornek.toplambolumadet)
+        {
+            OyunYonetimi.Ornek.aktifbolum = index;
+            Application.LoadLevel("Bolum");
+        }
+    }
+}
