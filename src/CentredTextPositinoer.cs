@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds a speed and a text position for floating text; the position is never set here.
+/// Centres floating text across the screen and raises it from the middle by _speed screen heights
+/// a second; it is done once _textPosition reaches 1.
 /// </summary>
 public class CentredTextPositinoer : IFloatingTextPositinoer
 {
@@ -11,5 +12,12 @@ public class CentredTextPositinoer : IFloatingTextPositinoer
 	public CentredTextPositinoer(float speed)
 	{
 		_speed = speed;
+	}
+
+	public bool GetPosition(ref Vector2 position)
+	{
+		_textPosition += _speed * Time.deltaTime;
+		position = new Vector2(Screen.width / 2f, Screen.height * (0.5f + _textPosition));
+		return _textPosition < 1;
 	}
 }
