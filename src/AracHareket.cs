@@ -164,6 +164,8 @@ public class AracHareket : MonoBehaviour {
 		
 		for(int i = 0 ; i < Tekerlerlekler.Length ; i ++)
 		{				
+			teker = Tekerlerlekler[i].connectedBody;
+			Motor = Tekerlerlekler[i].motor;
 			if(yon != 0)
 			{
 		

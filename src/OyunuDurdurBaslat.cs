@@ -35,15 +35,15 @@ public class OyunuDurdurBaslat : MonoBehaviour
     }
 
     /// <summary>
-    /// On the last level (index 49 of 50) nothing happens; otherwise the next index is stored and
-    /// the "Bolum" scene is reloaded.
+    /// On the last level (50 of 50) nothing happens; otherwise the next level is stored and the
+    /// "Bolum" scene is reloaded.
     /// </summary>
     public void SonrakiBolumeGit()
     {
         int index = OyunYonetimi.Ornek.aktifbolum;
         index++;
 
-        if (index < OyunYonetimi.Ornek.toplambolumadet)
+        if (index <= OyunYonetimi.Ornek.toplambolumadet)
         {
             OyunYonetimi.Ornek.aktifbolum = index;
             Application.LoadLevel("Bolum");
