@@ -196,12 +196,9 @@ public static partial class Oyna
 		}
 		string turAdi = s[2].Substring(0, nokta), uyeAdi = s[2].Substring(nokta + 1);
 		Type tur = typeof(AracHareket).Assembly.GetTypes().FirstOrDefault(t => t.Name == turAdi);
-		GameObject nesne = s[1] == "-" ? null : Bul(s[1]);
-		if (tur == null || (s[1] != "-" && nesne == null))
-		{
-			if (tur == null) Console.WriteLine("No component " + turAdi);
-			return false;
-		}
+		if (tur == null) Console.WriteLine("No component " + turAdi);
+		GameObject nesne = s[1] == "-" || tur == null ? null : Bul(s[1]);
+		if (tur == null || (s[1] != "-" && nesne == null)) return false;
 		object hedef = nesne == null ? null : Bilesen(nesne, tur);
 		List<string> degerler = s.GetRange(3, s.Count - 3);
 		foreach (MethodInfo yontem in tur.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).Where(m => m.Name == uyeAdi))
@@ -246,7 +243,7 @@ public static partial class Oyna
 			catch (TargetInvocationException hata) { Sahne.Hata(hata.InnerException); }
 			return true;
 		}
-		Console.WriteLine(hedef == null && nesne != null ? "No " + turAdi + " on " + nesne.name : "No member " + s[2] + " that takes " + string.Join(" ", degerler));
+		Console.WriteLine(hedef == null && nesne != null ? "No " + turAdi + " on " + nesne.name : "No member " + s[2] + (degerler.Count == 0 ? "" : " that takes " + string.Join(" ", degerler)));
 		return false;
 	}
 
@@ -278,7 +275,7 @@ public static partial class Oyna
 		}
 		else if (tur.IsPrimitive)
 			try { sonuc = Convert.ChangeType(deger, tur, CultureInfo.InvariantCulture); }
-			catch (FormatException) { }
+			catch (SystemException) { }
 		return sonuc != null;
 	}
 
