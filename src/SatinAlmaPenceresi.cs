@@ -56,9 +56,12 @@ public class SatinAlmaPenceresi : MonoBehaviour
     void Update()
     {
         // Refreshed every frame so coins earned from a video while the window is open appear at
-        // once.
+        // once, and Buy shows as soon as they reach the price.
         eldekipara = OyunYonetimi.Ornek.Altin;
         paraYazi.text = eldekipara.ToString();
+        BuyDugme.SetActive(fiyat <= eldekipara);
+        GetCoinsDugme.SetActive(fiyat > eldekipara);
+        arkaplan.GetComponent<Image>().sprite = fiyat > eldekipara ? satinAlinamazGrafik : satinAlinabilirGrafik;
     }
 
     public void OdemeYapildi()

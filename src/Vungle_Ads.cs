@@ -18,12 +18,13 @@ public class Vungle_Ads : MonoBehaviour
     }
 
     /// <summary>
-    /// Subscribes the reward handler each time an ad is available; it removes itself after paying.
+    /// Subscribes the reward handler once when an ad is available; it removes itself after paying.
     /// </summary>
     public bool HazirMi()
     {
         if (Vungle.isAdvertAvailable())
         {
+            Vungle.onAdEndedEvent -= onAdEndedEvent;
             Vungle.onAdEndedEvent += onAdEndedEvent;
             return true;
         }

@@ -97,7 +97,9 @@ public class IsTestleri : OyunTesti
 			"click Sec AracDegistir.AracSec", "click GetCoins Odeme.AltinSatinAl");
 		Assert.Equal(1000, Oyun.Altin);
 		Assert.Contains("AdColony: video shown", cikti.ToString());
-		Yap("click Vungle_Ads Vungle_Ads.VideoGoster");
+		Assert.True(Gorunur("Buy"));
+		Assert.False(Gorunur("GetCoins"));
+		Yap("click Vungle_Ads Vungle_Ads.HazirMi", "click Vungle_Ads Vungle_Ads.VideoGoster");
 		Assert.Equal(2000, Oyun.Altin);
 		Assert.Equal(2, Kac("Congratulations - You earn 1000 coins"));
 	}
