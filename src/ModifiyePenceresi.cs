@@ -156,6 +156,7 @@ public class ModifiyePenceresi : MonoBehaviour
                 }
 
                 PlayerPrefs.SetInt(ivmekademe_tutucu, ivme);
+                ivmekademe = ivme;
 
                 // The coin deduction is written to PlayerPrefs right after the new level.
                 OyunYonetimi.Ornek.AltinAzalt(EngineDugmeFiyat);
@@ -190,6 +191,7 @@ public class ModifiyePenceresi : MonoBehaviour
                 }
 
                 PlayerPrefs.SetInt(suspansiyonkademe_tutucu, suspansiyon);
+                suspansiyonkademe = suspansiyon;
 
                 OyunYonetimi.Ornek.AltinAzalt(SuspansiyonDugmeFiyat);
                 OyunYonetimi.Ornek.AltinKaydet();
@@ -220,6 +222,7 @@ public class ModifiyePenceresi : MonoBehaviour
                 }
 
                 PlayerPrefs.SetInt(yoltutuskademe_tutucu, tire);
+                yoltutuskademe = tire;
 
                 OyunYonetimi.Ornek.AltinAzalt(TireDugmeFiyat);
                 OyunYonetimi.Ornek.AltinKaydet();
@@ -251,6 +254,7 @@ public class ModifiyePenceresi : MonoBehaviour
                 }
 
                 PlayerPrefs.SetInt(jeepkademe_tutucu, jeep);
+                jeepkademe = jeep;
 
                 OyunYonetimi.Ornek.AltinAzalt(JeepDugmeFiyat);
                 OyunYonetimi.Ornek.AltinKaydet();

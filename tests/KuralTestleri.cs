@@ -80,6 +80,9 @@ public class KuralTestleri : OyunTesti
 		Yap("click EngineDugme Odeme.ModifiyeSatinAl engine", "click SuspansiyonDugme Odeme.ModifiyeSatinAl suspansiyon");
 		Assert.Equal(10, Kayit("Araba1_ivmekademe"));
 		Assert.False(Gorunur("EngineDugme"));
+		Yap("click Kapat CancelDugme.Tiklandi", "click Upgrade ModifiyePenceresi.AracOzellikleriniGoster");
+		Assert.Equal("10 / 10", Yazi("MotorYazi"));
+		Assert.False(Gorunur("EngineDugme"));
 		Assert.Equal(9, Kayit("Araba1_suspansiyonkademe"));
 		Assert.Equal(900, Oyun.Altin);
 		Assert.Contains("Suspension Payment - Not Enought Coins.", cikti.ToString());
