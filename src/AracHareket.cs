@@ -233,6 +233,7 @@ public class AracHareket : MonoBehaviour {
 			// Outside an active run, wheels decay to zero the same way as with no input.
 			for(int i = 0 ; i < Tekerlerlekler.Length ; i ++)
 			{
+				Motor = Tekerlerlekler[i].motor;
 				if(Tekerlerlekler[i].motor.motorSpeed < 0)
 				{
 					Motor.motorSpeed = Mathf.Clamp(Tekerlerlekler[i].motor.motorSpeed - ((geriIvme - Yercekimi * Mathf.Sin(slope * Mathf.PI /180) * 80 ) * Time.deltaTime),maxIleriHiz, 0);
