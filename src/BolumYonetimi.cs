@@ -118,7 +118,7 @@ public class BolumYonetimi : MonoBehaviour
 		}
 
 		kamera.GetComponent<KameraKontrol>().AracGovde=arac.GetComponent<Transform>();
-		muzik=kamera.GetComponent<AudioSource>().audio;
+		muzik=kamera.GetComponent<AudioSource>();
 
 		// Upgrade levels are stored per vehicle under its name plus a suffix; unset keys read as
 		// 0.

@@ -8,11 +8,11 @@ public class SesOynatim : MonoBehaviour
         // Music plays only when the flag is exactly 1.
         if (PlayerPrefs.GetInt(OyunYonetimi.Ornek.oyunmuziksestutucu) == 1)
         {
-            GetComponent<AudioSource>().audio.Play();
+            GetComponent<AudioSource>().Play();
         }
         else
         {
-            GetComponent<AudioSource>().audio.Stop();
+            GetComponent<AudioSource>().Stop();
         }
     }
 }
