@@ -24,7 +24,7 @@ public class BolumYonetimi : MonoBehaviour
 	private int jeepkademe;
 	private float toplammesafe;
 	private float gidilenmesafe;
-	private float gecici;
+	private float enuzakmesafe;
 	public Text GidilenMesafeYazi;
 	public Text AltinYazi;
 	public GameObject MesafeArac;
@@ -186,16 +186,16 @@ public class BolumYonetimi : MonoBehaviour
 		ForegroundRenderer.color=Color.Lerp(MinHealthColor,MaxHealthColor,kalanbenzin/toplambenzin);
 		ForegroundSprite.localScale=new Vector3(kalanbenzin/toplambenzin,1.0f,1.0f);
 
-		// Progress only increases: gecici keeps the furthest distance reached, so rolling back
-		// doesn't move the marker back.
+		// Progress only increases: enuzakmesafe keeps the furthest distance reached, so rolling
+		// back doesn't move the marker back.
 		gidilenmesafe=Mathf.Round(Vector3.Distance(aracDogumNoktasi.position,arac.transform.position));
 
-		if(gidilenmesafe>gecici)
+		if(gidilenmesafe>enuzakmesafe)
 		{
-			gecici=gidilenmesafe;
-			GidilenMesafeYazi.text=gecici.ToString()+"/"+toplammesafe.ToString();
+			enuzakmesafe=gidilenmesafe;
+			GidilenMesafeYazi.text=enuzakmesafe.ToString()+"/"+toplammesafe.ToString();
 
-			MesafeArac.transform.localPosition=new Vector3(aracbaslangic+(gecici*oran),MesafeArac.transform.localPosition.y,MesafeArac.transform.localPosition.z);
+			MesafeArac.transform.localPosition=new Vector3(aracbaslangic+(enuzakmesafe*oran),MesafeArac.transform.localPosition.y,MesafeArac.transform.localPosition.z);
 		}
 
 		if(!OyunYonetimi.Ornek.gameover && !OyunYonetimi.Ornek.bolumtamam && OyunYonetimi.Ornek.oyunbasladi)
@@ -260,11 +260,11 @@ public class BolumYonetimi : MonoBehaviour
 
 			// The unlock counter goes up by one only when this level is at or past the highest
 			// level unlocked, so replaying an old level doesn't unlock extra levels.
-			int temp=PlayerPrefs.GetInt(OyunYonetimi.Ornek.bolumtutucu);
+			int acikbolum=PlayerPrefs.GetInt(OyunYonetimi.Ornek.bolumtutucu);
 
-			if(temp<=OyunYonetimi.Ornek.aktifbolum)
+			if(acikbolum<=OyunYonetimi.Ornek.aktifbolum)
 			{
-				PlayerPrefs.SetInt(OyunYonetimi.Ornek.bolumtutucu,temp+1);
+				PlayerPrefs.SetInt(OyunYonetimi.Ornek.bolumtutucu,acikbolum+1);
 			}
 
 			arac.GetComponent<AracHareket>().yon=0.0f;

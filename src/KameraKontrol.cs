@@ -28,11 +28,11 @@ public class KameraKontrol : MonoBehaviour
         {
             if (OyunYonetimi.Ornek.gameover == false && OyunYonetimi.Ornek.bolumtamam == false)
             {
-                float joitSpeed = Mathf.Abs(wj.jointSpeed);
+                float jointSpeed = Mathf.Abs(wj.jointSpeed);
                 // At standstill the size is kameraYeniBuyukluk, and it reaches the starting size
                 // at half of maxIleriHiz. For example, with a max of 1000 and a joint speed of
                 // 250, t = 0.5, which gives a size halfway between the two.
-                float kameraOranlanmisBuyukluk = Mathf.Lerp(kameraYeniBuyukluk, kameraSuankiBuyukluk, Mathf.InverseLerp(0f, Mathf.Abs(AracGovde.gameObject.GetComponent<AracHareket>().maxIleriHiz), joitSpeed*2));
+                float kameraOranlanmisBuyukluk = Mathf.Lerp(kameraYeniBuyukluk, kameraSuankiBuyukluk, Mathf.InverseLerp(0f, Mathf.Abs(AracGovde.gameObject.GetComponent<AracHareket>().maxIleriHiz), jointSpeed*2));
 
                 kamera.orthographicSize = kameraOranlanmisBuyukluk;
             }
@@ -45,10 +45,10 @@ public class KameraKontrol : MonoBehaviour
 
             // Moves the camera so the vehicle sits at TakipHiz in viewport space; (0.2, 0.5) puts
             // it left of centre at mid-height.
-            Vector3 camerNewPos = transform.position + diffWorldSpace;
+            Vector3 cameraNewPos = transform.position + diffWorldSpace;
 
             // A smooth time of zero makes the camera effectively snap to the target each frame.
-            transform.position = Vector3.SmoothDamp(transform.position, camerNewPos, ref velocity, 0f);
+            transform.position = Vector3.SmoothDamp(transform.position, cameraNewPos, ref velocity, 0f);
         }
 
     }

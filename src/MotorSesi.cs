@@ -27,8 +27,8 @@ public class MotorSesi : MonoBehaviour
 
     void Update()
     {
-        float joitSpeed = Mathf.Abs(wj.jointSpeed);
-        float pitchArttirmaAzaltmaMiktari = Mathf.Abs(joitSpeed * ArttirmaAzaltmaMiktari);
+        float jointSpeed = Mathf.Abs(wj.jointSpeed);
+        float pitchArttirmaAzaltmaMiktari = Mathf.Abs(jointSpeed * ArttirmaAzaltmaMiktari);
         // Pitch follows wheel speed within its limits. At a speed of 800, 800 * 0.001 = 0.8;
         // anything that computes below 0.5 stays at 0.5, and anything above 1.5 is capped.
         AracSesi.pitch = Mathf.Clamp(pitchArttirmaAzaltmaMiktari, DusukHizSesSeviyesi, YuksekHizSesSeviyesi);

@@ -3,17 +3,17 @@ using UnityEngine;
 public class ParcacikSisteminiOldur : MonoBehaviour {
 
 
-    ParticleSystem _particalSystem;
+    ParticleSystem _particleSystem;
 
 	void Start () {
-        _particalSystem = GetComponent<ParticleSystem>();
+        _particleSystem = GetComponent<ParticleSystem>();
     }
 	
 	/// <summary>
 	/// The effect is destroyed once it stops playing or leaves the screen.
 	/// </summary>
 	void Update () {
-	    if(_particalSystem.isPlaying==false)
+	    if(_particleSystem.isPlaying==false)
         {
             Destroy(gameObject);
         }

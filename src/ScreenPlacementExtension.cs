@@ -48,7 +48,7 @@ public static class ScreenPlacementExtension
 
     static void DoScreenPlacement(this Transform target, ScreenPosition position, Vector2 pixelsFromEdge, Camera renderingCamera)
     {
-        Vector3 resultPostion = Vector3.zero;
+        Vector3 resultPosition = Vector3.zero;
         // The depth passed to ScreenToWorldPoint is the target's z distance from a camera looking
         // along +z, so the object keeps its z. For example, a camera at z -10 and a target at z 0
         // give 10.
@@ -58,35 +58,35 @@ public static class ScreenPlacementExtension
         switch (position)
         {
             case ScreenPosition.UpperLeft:
-                resultPostion = renderingCamera.ScreenToWorldPoint(new Vector3(pixelsFromEdge.x, Screen.height - pixelsFromEdge.y, zOffsetFromPlane));
+                resultPosition = renderingCamera.ScreenToWorldPoint(new Vector3(pixelsFromEdge.x, Screen.height - pixelsFromEdge.y, zOffsetFromPlane));
                 break;
             case ScreenPosition.UpperMiddle:
                 // Screen.width / 2 is integer division, so a width of 1081 gives 540.
-                resultPostion = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width / 2 + pixelsFromEdge.x, Screen.height - pixelsFromEdge.y, zOffsetFromPlane));
+                resultPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width / 2 + pixelsFromEdge.x, Screen.height - pixelsFromEdge.y, zOffsetFromPlane));
                 break;
             case ScreenPosition.UpperRight:
-                resultPostion = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width - pixelsFromEdge.x, Screen.height - pixelsFromEdge.y, zOffsetFromPlane));
+                resultPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width - pixelsFromEdge.x, Screen.height - pixelsFromEdge.y, zOffsetFromPlane));
                 break;
             case ScreenPosition.Left:
-                resultPostion = renderingCamera.ScreenToWorldPoint(new Vector3(pixelsFromEdge.x, Screen.height / 2 - pixelsFromEdge.y, zOffsetFromPlane));
+                resultPosition = renderingCamera.ScreenToWorldPoint(new Vector3(pixelsFromEdge.x, Screen.height / 2 - pixelsFromEdge.y, zOffsetFromPlane));
                 break;
             case ScreenPosition.Middle:
-                resultPostion = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width / 2 + pixelsFromEdge.x, Screen.height / 2 - pixelsFromEdge.y, zOffsetFromPlane));
+                resultPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width / 2 + pixelsFromEdge.x, Screen.height / 2 - pixelsFromEdge.y, zOffsetFromPlane));
                 break;
             case ScreenPosition.Right:
-                resultPostion = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width - pixelsFromEdge.x, Screen.height / 2 - pixelsFromEdge.y, zOffsetFromPlane));
+                resultPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width - pixelsFromEdge.x, Screen.height / 2 - pixelsFromEdge.y, zOffsetFromPlane));
                 break;
             case ScreenPosition.LowerLeft:
-                resultPostion = renderingCamera.ScreenToWorldPoint(new Vector3(pixelsFromEdge.x, pixelsFromEdge.y, zOffsetFromPlane));
+                resultPosition = renderingCamera.ScreenToWorldPoint(new Vector3(pixelsFromEdge.x, pixelsFromEdge.y, zOffsetFromPlane));
                 break;
             case ScreenPosition.LowerMiddle:
-                resultPostion = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width / 2 + pixelsFromEdge.x, pixelsFromEdge.y, zOffsetFromPlane));
+                resultPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width / 2 + pixelsFromEdge.x, pixelsFromEdge.y, zOffsetFromPlane));
                 break;
             case ScreenPosition.LowerRight:
-                resultPostion = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width - pixelsFromEdge.x, pixelsFromEdge.y, zOffsetFromPlane));
+                resultPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width - pixelsFromEdge.x, pixelsFromEdge.y, zOffsetFromPlane));
                 break;
         }
         // An enum value not handled above leaves the target at the world origin.
-        target.transform.position = resultPostion;
+        target.transform.position = resultPosition;
     }
 }

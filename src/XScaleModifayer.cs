@@ -26,13 +26,13 @@ public class XScaleModifayer : MonoBehaviour {
 
 		
 		// XMaxSize is a percent of screen width, so 10 on a 1080-wide screen targets 108.
-		float newXBaunds = (Screen.width/100f) * XMaxSize;
+		float newXBounds = (Screen.width/100f) * XMaxSize;
 
-		if(bounds.width < newXBaunds  && scaleDownOnly == true) {
+		if(bounds.width < newXBounds  && scaleDownOnly == true) {
 			return;
 		}
 		
-		float newX = (newXBaunds/bounds.width);
+		float newX = (newXBounds/bounds.width);
 		
 		// This multiplies the current scale, so bounds of 216 halve it.
 		transform.localScale *= newX;
