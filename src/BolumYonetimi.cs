@@ -212,9 +212,7 @@ public class BolumYonetimi : MonoBehaviour
 
 				if(timeSpentInvincible<3.0f)
 				{
-					float temp=timeSpentInvincible%0.3f;
-
-					if(temp>0.15f) BenzinSiysi.SetActive(true);
+					if(timeSpentInvincible%0.3f>0.15f) BenzinSiysi.SetActive(true);
 					else BenzinSiysi.SetActive(false);
 				}
 				else
