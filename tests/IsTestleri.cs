@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test a job of the game, from the start as a player reaches it.
+/// One test for each thing the game does, from the start as a player reaches it.
 /// </summary>
 public class IsTestleri : OyunTesti
 {
